@@ -73,3 +73,10 @@ public sealed class PrintJob
     /// </summary>
     [JsonPropertyName("contenido")] public PrintContent Contenido { get; set; } = new();
 }
+
+/// <summary>
+/// Content of a print job; nothing reads a member of it yet.
+/// </summary>
+public sealed class PrintContent
+{
+}
